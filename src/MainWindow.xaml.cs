@@ -177,7 +177,7 @@ namespace TelnoVio
             {
                 //pasted text: strip the enclosing quotes
                 //and the new line at the end
-                if (txtRussian.Text.StartsWith("\"") & txtRussian.Text.EndsWith("\"\r\n"))
+                if (txtRussian.Text.StartsWith("\"") & txtRussian.Text.EndsWith("\"\r\n") & txtRussian.Text.Length > 3)
                 {
                     txtRussian.Text = txtRussian.Text.Substring(1, txtRussian.Text.Length - 4);
                 }
@@ -231,6 +231,9 @@ namespace TelnoVio
             TextBox txtInput, txtOutput;
             string data;
 
+            //stop tmr first, the prompt below would let it tick again
+            tmrTranslationTimer.Stop();
+
             if ((chkReverse.IsChecked == false))
             {
                 //use the forward map as built 
@@ -248,7 +251,11 @@ namespace TelnoVio
 
                 foreach (var item in dictTransaltionMap)
                 {
-                    dictCurrentReverseTranslationMap.Add(item.Value, item.Key);
+                    //a replacement may repeat a value: keep the first
+                    if (!dictCurrentReverseTranslationMap.ContainsKey(item.Value))
+                    {
+                        dictCurrentReverseTranslationMap.Add(item.Value, item.Key);
+                    }
                 }
             }
 
@@ -291,9 +298,6 @@ namespace TelnoVio
                     txtOutput.Text += txtInput.Text.Substring(i, 1);
                 }
             }
-
-            //stop tmr so user can type
-            tmrTranslationTimer.Stop();
         }
 
         private void chkCleanPastedText_Checked(object sender, RoutedEventArgs e)
