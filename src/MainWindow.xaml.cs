@@ -38,7 +38,7 @@ namespace TelnoVio
             }
         }
 
-        private System.Collections.Generic.Dictionary<string, string> dictTransaltionMap;
+        private System.Collections.Generic.Dictionary<string, string> dictTranslationMap;
 
         public MainWindow()
         {
@@ -53,9 +53,9 @@ namespace TelnoVio
             Title = appInfo.ProductName + " " + appInfo.Version.ToString(3);
 
 
-            this.dictTransaltionMap = new Dictionary<string, string>();
+            this.dictTranslationMap = new Dictionary<string, string>();
 
-            var withBlock1 = dictTransaltionMap;
+            var withBlock1 = dictTranslationMap;
             //further down is the reverse translation map
 
             withBlock1.Add("Б", "\u00A0");
@@ -239,7 +239,7 @@ namespace TelnoVio
                 //use the forward map as built 
                 txtInput = txtRussian;
                 txtOutput = txtRENNEVO;
-                dictCurrentReverseTranslationMap = dictTransaltionMap;
+                dictCurrentReverseTranslationMap = dictTranslationMap;
             }
 
             else
@@ -249,7 +249,7 @@ namespace TelnoVio
                 txtOutput = txtRussian;
                 dictCurrentReverseTranslationMap = new Dictionary<string, string>();
 
-                foreach (var item in dictTransaltionMap)
+                foreach (var item in dictTranslationMap)
                 {
                     //a replacement may repeat a value: keep the first
                     if (!dictCurrentReverseTranslationMap.ContainsKey(item.Value))
