@@ -226,9 +226,9 @@ namespace TelnoVio
 
         private void tmrTranslationTimer_Tick(System.Object sender, EventArgs e)
         {
-            Dictionary<string, string> dictCurrentReverseTranslationMap;
+            Dictionary<string, string> dictCurrentTranslationMap;
             TextBox txtInput, txtOutput;
-            string data;
+            string replacement;
 
             //stop tmr first, the prompt below would let it tick again
             tmrTranslationTimer.Stop();
@@ -238,7 +238,7 @@ namespace TelnoVio
                 //use the forward map as built 
                 txtInput = txtRussian;
                 txtOutput = txtRENNEVO;
-                dictCurrentReverseTranslationMap = dictTranslationMap;
+                dictCurrentTranslationMap = dictTranslationMap;
             }
 
             else
@@ -246,14 +246,14 @@ namespace TelnoVio
                 //build a reverse mapping of values, not keys
                 txtInput = txtRENNEVO;
                 txtOutput = txtRussian;
-                dictCurrentReverseTranslationMap = new Dictionary<string, string>();
+                dictCurrentTranslationMap = new Dictionary<string, string>();
 
                 foreach (var item in dictTranslationMap)
                 {
                     //a replacement may repeat a value: keep the first
-                    if (!dictCurrentReverseTranslationMap.ContainsKey(item.Value))
+                    if (!dictCurrentTranslationMap.ContainsKey(item.Value))
                     {
-                        dictCurrentReverseTranslationMap.Add(item.Value, item.Key);
+                        dictCurrentTranslationMap.Add(item.Value, item.Key);
                     }
                 }
             }
@@ -264,10 +264,10 @@ namespace TelnoVio
             //loop through each character
             for (int i = 0; i <= txtInput.Text.Length - 1; i++)
             {
-                if (dictCurrentReverseTranslationMap.ContainsKey(txtInput.Text.Substring(i, 1)))
+                if (dictCurrentTranslationMap.ContainsKey(txtInput.Text.Substring(i, 1)))
                 {
                     //good translation
-                    txtOutput.Text += dictCurrentReverseTranslationMap[txtInput.Text.Substring(i, 1)];
+                    txtOutput.Text += dictCurrentTranslationMap[txtInput.Text.Substring(i, 1)];
                 }
 
                 else if (Strings.AscW(txtInput.Text.Substring(i, 1)) > 255)
@@ -276,13 +276,13 @@ namespace TelnoVio
                     Clipboard.SetText(txtInput.Text.Substring(i, 1));
 
                     //show help
-                    data = Interaction.InputBox("Unrecognized character " + "\"" + txtInput.Text.Substring(i, 1) + "\"" + " (Unicode " + Strings.AscW(txtInput.Text.Substring(i, 1)) + ").\r\nType a character to replace it.");
+                    replacement = Interaction.InputBox("Unrecognized character " + "\"" + txtInput.Text.Substring(i, 1) + "\"" + " (Unicode " + Strings.AscW(txtInput.Text.Substring(i, 1)) + ").\r\nType a character to replace it.");
 
-                    if (data.Length == 1)
+                    if (replacement.Length == 1)
                     {
                         //add to the replacement dict for the next time
-                        dictCurrentReverseTranslationMap.Add(txtInput.Text.Substring(i, 1), data);
-                        txtOutput.Text += data;
+                        dictCurrentTranslationMap.Add(txtInput.Text.Substring(i, 1), replacement);
+                        txtOutput.Text += replacement;
                     }
 
                     else
