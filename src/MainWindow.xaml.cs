@@ -199,7 +199,7 @@ namespace TelnoVio
             //updates the "stats" on lines in the RENNEVO
             CountLines(txtRENNEVO, txbRENNEVOLinesInfo);
 
-            if ((chkReverse.IsChecked == true))
+            if (chkReverse.IsChecked == true)
             {
                 //for responsiveness, 
                 tmrTranslationTimer.Stop();
@@ -233,7 +233,7 @@ namespace TelnoVio
             //stop tmr first, the prompt below would let it tick again
             tmrTranslationTimer.Stop();
 
-            if ((chkReverse.IsChecked == false))
+            if (chkReverse.IsChecked == false)
             {
                 //use the forward map as built 
                 txtInput = txtRussian;
